@@ -26,11 +26,9 @@ public class ELETD_TowerSprite : MonoBehaviour
 		v1.y=0;
 		v2.y=0;
 
-		Quaternion lookrotation = Quaternion.LookRotation(v1 - v2);
-		
 		// eulerAngles.y is 0..360 clockwise from +Z; yaw 90 (target along +X) shows NE, and 0..45
 		// or 315..360 falls to NW.
-		float yaw = lookrotation.eulerAngles.y;
+		float yaw = Quaternion.LookRotation(v1 - v2).eulerAngles.y;
 
 		if(yaw > 45 && yaw <= 135)
 			spRenderer.sprite = NE;
