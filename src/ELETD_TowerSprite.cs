@@ -21,14 +21,14 @@ public class ELETD_TowerSprite : MonoBehaviour
 
 		// Heights are zeroed so only the horizontal direction picks the sprite; LookRotation on a
 		// zero vector (target directly above) gives identity, so yaw 0 shows NW.
-		Vector3 v1 = tower.target.GetTargetT().position; 
-		Vector3 v2 = tower.thisT.position;
-		v1.y=0;
-		v2.y=0;
+		Vector3 targetPos = tower.target.GetTargetT().position; 
+		Vector3 towerPos = tower.thisT.position;
+		targetPos.y=0;
+		towerPos.y=0;
 
 		// eulerAngles.y is 0..360 clockwise from +Z; yaw 90 (target along +X) shows NE, and 0..45
 		// or 315..360 falls to NW.
-		float yaw = Quaternion.LookRotation(v1 - v2).eulerAngles.y;
+		float yaw = Quaternion.LookRotation(targetPos - towerPos).eulerAngles.y;
 
 		if(yaw > 45 && yaw <= 135)
 			spRenderer.sprite = NE;
