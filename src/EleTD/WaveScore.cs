@@ -28,7 +28,7 @@ namespace EleTD
             if (idx <= 55)
             {
                 missed = miss;
-                cleanMul = ((missed == 0) ? 1.3f : 1f);
+                cleanMul = missed == 0 ? 1.3f : 1f;
                 // Loses 0.02 per whole second, rounded up, so 10.2 s counts as 11 s, giving 1.38.
                 // Reaches zero at 80 s; Max keeps it from going negative.
                 speedMul = Mathf.Max(0f, 1.6f - Mathf.Ceil(duration) * 0.02f);
